@@ -47,10 +47,7 @@ namespace GProxy3
         public string GetPriceString()
         {
             // Invariant culture keeps a point as decimal separator so the output stays csv-safe
-            string bidStr = bidPrice.ToString(FormatString, InvCult);
-            string askStr = askPrice.ToString(FormatString, InvCult);
-
-            return bidStr + ";" + askStr;
+            return bidPrice.ToString(FormatString, InvCult) + ";" + askPrice.ToString(FormatString, InvCult);
         }
 
         // Invariant culture (point separator not comma)
